@@ -4,12 +4,7 @@ using System.Text;
 
 using Ice.Core;
 using Ice.Lib;
-using Ice.Data;
-using Ice.Proxy;
-using Ice.Proxy.Proc;
-using Ice.BO;
 using Ice.Lib.Framework;
-using Ice.Lib.Customization;
 
 namespace Erp.Adapters
 {

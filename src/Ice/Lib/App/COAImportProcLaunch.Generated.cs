@@ -1,20 +1,10 @@
 using System.Windows.Forms;
 using Ice;
-using Ice.Bpm;
 using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Lib.Customization;
 using Ice.Lib.ExtendedProps;
-using Ice.Lib.BrowserTree;
-using Ice.Contracts;
 using Ice.Core;
-using Ice.UI.FormFunctions;
-using Ice.BO;
-using Ice.Adapters;
-using Ice.Proxy.BO;
-using Ice.Data;
-using Ice.Lib.Dashboard;
 
 namespace Ice.Lib.App
 {

@@ -4,12 +4,8 @@ using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
 
-using Ice.Core.Session;
 
-using Erp.Contracts;
-using Erp.Contracts.BO;
 
-using Epicor.ServiceModel.Channels;
 
 namespace Erp.UI.Proc.COAImportProc
 {

@@ -7,7 +7,6 @@ using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
 using Ice.Lib.Report;
-using Ice.UI.FormFunctions;
 
 namespace Erp.UI.Proc.COAImportProc
 {

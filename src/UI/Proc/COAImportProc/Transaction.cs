@@ -12,11 +12,9 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Ice.Lib.ExceptionManagement;
 using Ice.Lib.ExtendedProps;
 using Ice.Lib.Framework;
-using Ice.Contracts;
 using Ice.Lib;
 using Ice.Core;
 using Erp.Adapters;
-using Erp.UI.Lib;
 using DataTable = System.Data.DataTable;
 using File = System.IO.File;
 
