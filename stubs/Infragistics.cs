@@ -234,7 +234,7 @@ namespace Infragistics.Win.UltraWinStatusBar
             foreach (var panel in panels)
             {
                 Add(panel);
-                panel.Label.Spring = panel.SizingMode == PanelSizingMode.Spring || panel.Key == "sbpStatus";
+                panel.Label.Spring = panel.SizingMode == PanelSizingMode.Spring && panel.Style == PanelStyle.Text;
                 strip.Items.Add(panel.Label);
             }
         }
