@@ -151,17 +151,11 @@ namespace Ice.Lib.Framework
 
     public class EpiNotifyArgs : EventArgs
     {
-        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { Row = row; }
-        public EpiNotifyArgs(object sender, int row, string column) { Row = row; }
-        public int Row { get; }
+        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { }
+        public EpiNotifyArgs(object sender, int row, string column) { }
     }
 
-    public class RowRuleDelegateArgs
-    {
-        public RowRuleDelegateArgs(EpiDataView view, int row) { View = view; Row = row; }
-        public EpiDataView View { get; }
-        public int Row { get; }
-    }
+    public class RowRuleDelegateArgs { }
 
     public delegate bool RowRuleDelegate(RowRuleDelegateArgs args);
 
@@ -194,7 +188,7 @@ namespace Ice.Lib.Framework
         bool Holds(EpiDataView view, int row)
         {
             if (condition != null)
-                return condition(new RowRuleDelegateArgs(view, row));
+                return condition(new RowRuleDelegateArgs());
             object actual = column is string name && view.dataView.Table.Columns.Contains(name)
                 ? (row >= 0 ? view.dataView[row][name] : null)
                 : column;
@@ -244,7 +238,7 @@ namespace Ice.Lib.Framework
         readonly List<RowRule> rules = new List<RowRule>();
 
         public DataView dataView { get; private set; }
-        public string ViewName { get; private set; }
+        internal string ViewName { get; private set; }
         public int Row { get { return dataView != null && dataView.Count > 0 ? 0 : -1; } }
         public bool HasRow { get { return Row >= 0; } }
         public string Column { get { return ""; } }
