@@ -43,6 +43,12 @@ namespace COAImport.Tests
             return this;
         }
 
+        /// <summary>The server's rows of a table for one COA, as the stand-in server keeps them.</summary>
+        public System.Data.DataRow[] Server(string table, string coaCode)
+        {
+            return Erp.Proxy.Proc.ServerStore.Of(new Erp.Proxy.Proc.ServerStore(new Session("tester", "EPIC06", Folder)).LoadCOAs(), table, coaCode).ToArray();
+        }
+
         public object Param(string column) { return Trans.ReportParmsView.dataView[0][column]; }
 
         public T Get<T>(string name) where T : Control { return (T)Form.Controls.Find(name, true).Single(); }

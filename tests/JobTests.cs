@@ -1,9 +1,6 @@
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Erp.Proxy.Proc;
-using Ice.Core;
 using Ice.Lib.Framework;
 using Xunit;
 
@@ -12,8 +9,6 @@ namespace COAImport.Tests
     /// <summary>One test a job of the COA import, through Launch, Transaction and ProcedureForm.</summary>
     public class JobTests
     {
-        static DataSet Server(Host host) { return new ServerStore(new Session("tester", "EPIC06", host.Folder)).LoadCOAs(); }
-
         [Fact]
         public void OpenShowsCaptionsToolbarAndNewParameters()
         {
@@ -130,10 +125,9 @@ namespace COAImport.Tests
 
                 Assert.Equal("1~2", host.Param("ListSegments"));
                 Assert.True(File.Exists(Path.Combine(host.Folder, "Upload", "all.xlsx")));
-                DataSet server = Server(host);
-                Assert.Equal(2, ServerStore.Of(server, "Segment", "MAIN").Count());
-                Assert.Equal(2, ServerStore.Of(server, "SegValue", "MAIN").Count());
-                Assert.Equal("1000-10", ServerStore.Of(server, "Account", "MAIN").Single()["GLAccount"]);
+                Assert.Equal(2, host.Server("Segment", "MAIN").Length);
+                Assert.Equal(2, host.Server("SegValue", "MAIN").Length);
+                Assert.Equal("1000-10", host.Server("Account", "MAIN").Single()["GLAccount"]);
                 Assert.Equal("The import was submitted.", host.Status());
                 Assert.Equal("Update existing COA", host.Get<EpiShape>("shpExistingCOA").Text);
                 Assert.Empty(host.Messages);
@@ -142,7 +136,7 @@ namespace COAImport.Tests
                 host.Tool("SubmitTool").PerformClick();
                 Assert.Contains(host.Messages, m => m.StartsWith("Segment 3 is new to COA MAIN"));
                 Assert.Equal("Data will be imported into the existing COA MAIN in Update mode. Continue?", host.Messages.Last());
-                Assert.Equal(3, ServerStore.Of(Server(host), "Segment", "MAIN").Count());
+                Assert.Equal(3, host.Server("Segment", "MAIN").Length);
             }
         }
 
@@ -153,7 +147,7 @@ namespace COAImport.Tests
             {
                 host.Browse(host.COABook("all.xlsx", "MAIN"));
                 host.Trans.RunDirect();
-                Assert.Single(ServerStore.Of(Server(host), "COA", "MAIN"));
+                Assert.Single(host.Server("COA", "MAIN"));
                 Assert.False(Directory.Exists(Path.Combine(host.Folder, "Upload")));
                 Assert.False(Directory.Exists(Path.Combine(host.Folder, "AgentTasks")));
             }

@@ -1,8 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Erp.Proxy.Proc;
-using Ice.Core;
 using Ice.Lib.Framework;
 using Xunit;
 
@@ -12,11 +10,6 @@ namespace COAImport.Tests
     public class RuleTests
     {
         static bool Enabled(Host host, string checkBox) { return host.Get<EpiCheckBox>(checkBox).Enabled; }
-
-        static int Count(Host host, string table, string code)
-        {
-            return ServerStore.Of(new ServerStore(new Session("tester", "EPIC06", host.Folder)).LoadCOAs(), table, code).Count();
-        }
 
         [Fact]
         public void IncludeCheckBoxesLockAsTheWorkbookAndFlagsSay()
@@ -152,7 +145,7 @@ namespace COAImport.Tests
                 host.Browse(host.COABook("same.xlsx", "MAIN", false, false, new[] { "4", "Project", "True", "Mandatory" }));
                 host.Tool("SubmitTool").PerformClick();
                 Assert.Equal("Data will be imported into the existing COA MAIN in Update mode. Continue?", host.Messages.Single());
-                Assert.Equal(2, Count(host, "Segment", "MAIN"));
+                Assert.Equal(2, host.Server("Segment", "MAIN").Length);
                 Assert.False(Directory.Exists(Path.Combine(host.Folder, "AgentTasks")));
             }
         }
@@ -166,8 +159,8 @@ namespace COAImport.Tests
                 host.Get<EpiCheckBox>("chkIncludeCOAStructure").Checked = false;
                 host.Trans.RunDirect();
                 Assert.Equal("", host.Param("ListSegments"));
-                Assert.Equal(1, Count(host, "COA", "MAIN"));
-                Assert.Equal(0, Count(host, "Segment", "MAIN"));
+                Assert.Equal(1, host.Server("COA", "MAIN").Length);
+                Assert.Equal(0, host.Server("Segment", "MAIN").Length);
             }
         }
     }
