@@ -21,7 +21,7 @@ static class Program
         string serverFolder = Environment.GetEnvironmentVariable("COA_SERVER_DATA");
         if (string.IsNullOrEmpty(serverFolder))
             serverFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "coa-server");
-        var session = new Session(Environment.UserName, "EPIC06", serverFolder);
+        var session = new Session(Environment.UserName, "MAIN", serverFolder);
 
         object launchOptions = null;
         if (args.Length == 4 && args[0] == "report")

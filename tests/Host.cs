@@ -37,7 +37,7 @@ namespace COAImport.Tests
 
         public Host Open(object launchOptions = null)
         {
-            Form = (ProcedureForm)new Ice.Lib.App.Launch().Start(new Session("tester", "EPIC06", Folder), launchOptions);
+            Form = (ProcedureForm)new Ice.Lib.App.Launch().Start(new Session("tester", "MAIN", Folder), launchOptions);
             Trans = (Transaction)Form.Trans;
             Application.DoEvents();
             return this;
@@ -46,7 +46,7 @@ namespace COAImport.Tests
         /// <summary>The server's rows of a table for one COA, as the stand-in server keeps them.</summary>
         public System.Data.DataRow[] Server(string table, string coaCode)
         {
-            return Erp.Proxy.Proc.ServerStore.Of(new Erp.Proxy.Proc.ServerStore(new Session("tester", "EPIC06", Folder)).LoadCOAs(), table, coaCode).ToArray();
+            return Erp.Proxy.Proc.ServerStore.Of(new Erp.Proxy.Proc.ServerStore(new Session("tester", "MAIN", Folder)).LoadCOAs(), table, coaCode).ToArray();
         }
 
         public object Param(string column) { return Trans.ReportParmsView.dataView[0][column]; }

@@ -193,7 +193,7 @@ namespace COAImport.Tests
                 host.Trans.SaveProcessTask();
                 host.Form.Close();
 
-                host.Open(new ProcessArgs { processCompany = "EPIC06", processSystemCode = "Erp", processID = "Erp.UIProc.COAImportProc", taskNum = 1 });
+                host.Open(new ProcessArgs { processCompany = "MAIN", processSystemCode = "Erp", processID = "Erp.UIProc.COAImportProc", taskNum = 1 });
                 Assert.Equal("MAIN", host.Get<EpiTextBox>("txtCOACode").Text);
                 Assert.False((bool)host.Param("IncludeGLAccounts"));
             }
