@@ -181,6 +181,12 @@ namespace COAImport.Tests
                 Assert.Equal(book, host.Get<EpiTextBox>("txtImportFileName").Text);
                 Assert.Equal("MAIN", host.Get<EpiTextBox>("txtCOACode").Text);
                 Assert.Equal("1~2", host.Param("ListSegments"));
+
+                // an adapter whose parameter table is still empty takes the task's row too
+                var adapter = new Erp.Adapters.COAImportProcAdapter(host.Trans);
+                adapter.BOConnect();
+                adapter.GetParamsFromAgent("SystemTaskAgent", 0, 1);
+                Assert.Equal("MAIN", adapter.ProcData.COAImportProcParam.Rows[0]["COACode"]);
             }
         }
 

@@ -144,8 +144,8 @@ namespace Erp.Adapters
 				if (this.procData.COAImportProcParam.Count > 0)
 				{
 					this.procData.Clear();
-					this.procData.Merge(procDataParam, false, MissingSchemaAction.Ignore);
                 }
+				this.procData.Merge(procDataParam, false, MissingSchemaAction.Ignore);
             }
             catch
             {

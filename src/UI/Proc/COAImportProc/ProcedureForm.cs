@@ -714,8 +714,9 @@ namespace Erp.UI.Proc.COAImportProc
             {
                 this.trans.Delete();
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionBox.Show(ex);
             }
 		}
 
@@ -732,8 +733,9 @@ namespace Erp.UI.Proc.COAImportProc
                 this.mainPanel1.txtImportFileName.Focus();
                 trans_ExistingCOA(false, true);
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionBox.Show(ex);
             }
 
 
