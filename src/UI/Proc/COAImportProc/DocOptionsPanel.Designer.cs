@@ -28,8 +28,8 @@ namespace Erp.UI.Proc.COAImportProc
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            Infragistics.Win.UltraWinDock.DockAreaPane dockableControlPaneNavigator = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedBottom, new System.Guid("9d984def-7ac0-41bf-92c6-7f6965c89794"));
-            Infragistics.Win.UltraWinDock.DockableControlPane Navigator_Unpinned = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("3ebb3c06-7b9c-4a17-aaeb-656b7c381c17"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("9d984def-7ac0-41bf-92c6-7f6965c89794"), 0);
+            Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane1 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedBottom, new System.Guid("9d984def-7ac0-41bf-92c6-7f6965c89794"));
+            Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane3 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("3ebb3c06-7b9c-4a17-aaeb-656b7c381c17"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("9d984def-7ac0-41bf-92c6-7f6965c89794"), 0);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DocOptionsPanel));
             Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane4 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("28eaa54e-6a8d-4327-b89f-b9d5ca1d448f"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("9d984def-7ac0-41bf-92c6-7f6965c89794"), -1);
             this.optionsPanel1 = new Erp.UI.Proc.COAImportProc.OptionsPanel();
@@ -48,27 +48,27 @@ namespace Erp.UI.Proc.COAImportProc
             this.baseDockManager.DefaultGroupSettings.TabLocation = Infragistics.Win.UltraWinDock.Location.Bottom;
             this.baseDockManager.DefaultGroupSettings.TabStyle = Infragistics.Win.UltraWinTabs.TabStyle.Flat;
             this.baseDockManager.DefaultPaneSettings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
-            dockableControlPaneNavigator.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
-            Navigator_Unpinned.Control = this.optionsPanel1;
-            Navigator_Unpinned.Key = "optionsPanel";
-            Navigator_Unpinned.OriginalControlBounds = new System.Drawing.Rectangle(277, 48, 552, 296);
-            Navigator_Unpinned.Settings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
-            Navigator_Unpinned.Size = new System.Drawing.Size(100, 100);
-            resources.ApplyResources(Navigator_Unpinned, "dockableControlPane3");
+            dockAreaPane1.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
+            dockableControlPane3.Control = this.optionsPanel1;
+            dockableControlPane3.Key = "optionsPanel";
+            dockableControlPane3.OriginalControlBounds = new System.Drawing.Rectangle(277, 48, 552, 296);
+            dockableControlPane3.Settings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
+            dockableControlPane3.Size = new System.Drawing.Size(100, 100);
+            resources.ApplyResources(dockableControlPane3, "dockableControlPane3");
             dockableControlPane4.Control = this.filterPanel1;
             dockableControlPane4.Key = "filterPanel";
             dockableControlPane4.OriginalControlBounds = new System.Drawing.Rectangle(36, 106, 585, 204);
             dockableControlPane4.Settings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
             dockableControlPane4.Size = new System.Drawing.Size(100, 100);
             resources.ApplyResources(dockableControlPane4, "dockableControlPane4");
-            dockableControlPaneNavigator.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
-            Navigator_Unpinned,
+            dockAreaPane1.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
+            dockableControlPane3,
             dockableControlPane4});
-            dockableControlPaneNavigator.Settings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
-            dockableControlPaneNavigator.Size = new System.Drawing.Size(698, 198);
-            dockableControlPaneNavigator.UnfilledSize = new System.Drawing.Size(624, 164);
+            dockAreaPane1.Settings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
+            dockAreaPane1.Size = new System.Drawing.Size(698, 198);
+            dockAreaPane1.UnfilledSize = new System.Drawing.Size(624, 164);
             baseDockManager.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
-            dockableControlPaneNavigator});
+            dockAreaPane1});
             // 
             // optionsPanel1
             // 

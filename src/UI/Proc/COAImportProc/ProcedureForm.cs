@@ -151,7 +151,7 @@ namespace Erp.UI.Proc.COAImportProc
             Infragistics.Win.UltraWinToolbars.PopupMenuTool ActionsMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ActionsMenu");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool HelpMenu = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("HelpMenu");
             Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Standard Tools");
-            Infragistics.Win.UltraWinToolbars.ButtonTool NewTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("GenerateTool");
+            Infragistics.Win.UltraWinToolbars.ButtonTool GenerateTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("GenerateTool");
             Infragistics.Win.UltraWinToolbars.ButtonTool SubmitTool = new Infragistics.Win.UltraWinToolbars.ButtonTool("SubmitTool");
             Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Navigation Toolbar");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool4 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("FileMenu");
@@ -215,7 +215,7 @@ namespace Erp.UI.Proc.COAImportProc
             Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool34 = new Infragistics.Win.UltraWinToolbars.ButtonTool("SubmitTool");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool popupMenuTool17 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("ActionsMenu");
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane1 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedTop, new System.Guid("b97c0af4-6ed5-4d5b-ada5-2941b8c15b25"));
-            Infragistics.Win.UltraWinDock.DockableControlPane MainPanel = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("c275f8f4-51c0-43c4-b71d-c8304aa72e32"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("b97c0af4-6ed5-4d5b-ada5-2941b8c15b25"), -1);
+            Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("c275f8f4-51c0-43c4-b71d-c8304aa72e32"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("b97c0af4-6ed5-4d5b-ada5-2941b8c15b25"), -1);
             this.mainPanel1 = new Erp.UI.Proc.COAImportProc.MainPanel();
             this.baseStatusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
             this.baseToolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
@@ -298,9 +298,9 @@ namespace Erp.UI.Proc.COAImportProc
             ultraToolbar1.DockedColumn = 0;
             ultraToolbar1.DockedRow = 1;
             ultraToolbar1.FloatingSize = new System.Drawing.Size(188, 22);
-            NewTool.InstanceProps.IsFirstInGroup = true;
+            GenerateTool.InstanceProps.IsFirstInGroup = true;
             ultraToolbar1.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
-            NewTool,
+            GenerateTool,
             SubmitTool});
             ultraToolbar1.Settings.AllowCustomize = Infragistics.Win.DefaultableBoolean.False;
             resources.ApplyResources(ultraToolbar1, "ultraToolbar2");
@@ -526,13 +526,13 @@ namespace Erp.UI.Proc.COAImportProc
             // baseDockManager
             //
             dockAreaPane1.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
-            MainPanel.Control = this.mainPanel1;
-            MainPanel.Key = "MainPanel";
-            MainPanel.OriginalControlBounds = new System.Drawing.Rectangle(16, 24, 504, 192);
-            MainPanel.Size = new System.Drawing.Size(568, 307);
-            resources.ApplyResources(MainPanel, "dockableControlPane1");
+            dockableControlPane1.Control = this.mainPanel1;
+            dockableControlPane1.Key = "MainPanel";
+            dockableControlPane1.OriginalControlBounds = new System.Drawing.Rectangle(16, 24, 504, 192);
+            dockableControlPane1.Size = new System.Drawing.Size(568, 307);
+            resources.ApplyResources(dockableControlPane1, "dockableControlPane1");
             dockAreaPane1.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
-            MainPanel});
+            dockableControlPane1});
             dockAreaPane1.Size = new System.Drawing.Size(707, 354);
             this.baseDockManager.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
             dockAreaPane1});
