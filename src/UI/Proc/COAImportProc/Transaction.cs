@@ -281,8 +281,8 @@ namespace Erp.UI.Proc.COAImportProc
                     break;
 
                 case "IncludeGLAccounts":
-                    bool importGLACcounts = Convert.ToBoolean(e.ProposedValue);
-                    if (importGLACcounts)
+                    bool importGLAccounts = Convert.ToBoolean(e.ProposedValue);
+                    if (importGLAccounts)
                     {
                         // Accounts need both structure and segment values, so both are forced on.
                         // Each write re-enters this handler.
@@ -296,9 +296,9 @@ namespace Erp.UI.Proc.COAImportProc
                     // them unlocks the segments but leaves their Selected state unchanged.
                     foreach (DataRow row in tbCOASegmentList.Rows)
                     {
-                        if (importGLACcounts)
+                        if (importGLAccounts)
                             row["Selected"] = true;
-                        row["AllowModify"] = !importGLACcounts;
+                        row["AllowModify"] = !importGLAccounts;
                     }
 
                     COASegmentListView.Notify(new EpiNotifyArgs(this, this.COASegmentListView.Row, EpiTransaction.NotifyType.Initialize));
@@ -888,7 +888,7 @@ namespace Erp.UI.Proc.COAImportProc
         /// <summary>
         /// Submits the current process to the given agent's queue
         /// </summary>
-        protected override void adapterSubmitToAgent(String agentID, Int64 angetSchedNum, Int32 agentTaskNum)
+        protected override void adapterSubmitToAgent(String agentID, Int64 agentSchedNum, Int32 agentTaskNum)
         {
             // Starts optimistic and is set false when preSubmit declines or submitting throws.
             // RefreshAfterSubmit reads it to choose the status text.
@@ -902,7 +902,7 @@ namespace Erp.UI.Proc.COAImportProc
                     using (this.PushDisposableStatusText(EpiString.GetString("Submitting"), true))
                     {
                         // Uploads the client file and then hands off to SubmitToAgentPostUpload.
-                        procImportFileHelper.SubmitToAgentWithUpload(agentID, angetSchedNum, agentTaskNum);
+                        procImportFileHelper.SubmitToAgentWithUpload(agentID, agentSchedNum, agentTaskNum);
                     }
                 }
             }
@@ -924,9 +924,9 @@ namespace Erp.UI.Proc.COAImportProc
         /// <param name="agentID">the agentID to retrieve the param values</param>
         /// <param name="agentSchedNum">the agentSchedNum to retrieve the param values</param>
         /// <param name="agentTaskNum">the agentTaskNum to retrieve the param values</param>
-        protected override void adapterGetParamsFromAgent(String agentID, Int64 angetSchedNum, Int32 agentTaskNum)
+        protected override void adapterGetParamsFromAgent(String agentID, Int64 agentSchedNum, Int32 agentTaskNum)
         {
-            adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
         protected override void adapterClearDataSets()
