@@ -77,7 +77,7 @@ namespace Erp.Adapters
                 // later call can retry.
                 if (this.sender != null && sender.GetType().GetInterface("ILaunch") != null && (((ILaunch)this.sender).Session != null))
 							{
-                    Session sess = (Session)((ILaunch)this.sender).Session;                    
+                    Session sess = ((ILaunch)this.sender).Session;                    
                     					
                                         procBO = WCFServiceSupport.CreateImpl<Erp.Proxy.Proc.COAImportProcImpl>(sess, Erp.Proxy.Proc.COAImportProcImpl.UriPath);									
 				}

@@ -163,7 +163,7 @@ namespace Erp.UI.Proc.COAImportProc
             //
             DocOptionsPanel1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             DocOptionsPanel1.AutoScroll = true;
-            ((Ice.Lib.Framework.EpiUserControl)(DocOptionsPanel1)).EpiGuid = "bd3c2fca-7c2a-4725-b1c7-0183ecb77dcb";
+            DocOptionsPanel1.EpiGuid = "bd3c2fca-7c2a-4725-b1c7-0183ecb77dcb";
             DocOptionsPanel1.EpiSelectedSheet = null;
             DocOptionsPanel1.Location = new System.Drawing.Point(3, 119);
             DocOptionsPanel1.Name = "DocOptionsPanel1";

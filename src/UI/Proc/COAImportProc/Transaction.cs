@@ -84,7 +84,7 @@ namespace Erp.UI.Proc.COAImportProc
             coaAdapter = new COAAdapter(this);
             coaAdapter.BOConnect();
 
-            procImportFileHelper = new ProcessImportFileHelper((IEpiProcTransactionImport)this);
+            procImportFileHelper = new ProcessImportFileHelper(this);
             procImportFileHelper.FileFilter = "COA Structure File (*.xlsx)|*.xlsx|All files (*.*)|*.*";
 
             this.PreTransactionLoad(this);
@@ -441,9 +441,8 @@ namespace Erp.UI.Proc.COAImportProc
         private Cell getCellByColumnName(Row row, string columnName)
         {
             string cellReference = columnName + row.RowIndex;
-            foreach (var element in row.ChildElements)
+            foreach (Cell cell in row.ChildElements)
             {
-                Cell cell = (Cell)element;
                 if (cell.CellReference != null)
                 {
                     if (cell.CellReference.Value == cellReference)
@@ -468,9 +467,8 @@ namespace Erp.UI.Proc.COAImportProc
 
             try
             {
-                foreach (var element in sheetDocument.WorkbookPart.Workbook.Sheets)
+                foreach (Sheet sheet in sheetDocument.WorkbookPart.Workbook.Sheets)
                 {
-                    Sheet sheet = (Sheet)element;
                     if (sheet.Name == table.TableName)
                     {
                         //read the header and get the column reference Ex: A,B,C or others
@@ -807,13 +805,11 @@ namespace Erp.UI.Proc.COAImportProc
 
             this.ReportParmsView.dataView[this.ReportParmsView.Row]["ListSegments"] = ListSegments;
 
-            bool retVal = true;
-
             // Commits the parameter row so the run or the agent task gets the values set above.
             this.TranBeginEdit();
             this.TranEndEdit(this.ReportParmsView.dataView[this.ReportParmsView.Row]);
 
-            return retVal;
+            return true;
         }
 
         public void RefreshAfterSubmit()
@@ -860,7 +856,7 @@ namespace Erp.UI.Proc.COAImportProc
 
             try
             {
-                procImportFileHelper.BrowseForImportFile((Action<DialogResult>)null);
+                procImportFileHelper.BrowseForImportFile(null);
             }
             catch (UIException uiEx)
             {
@@ -948,8 +944,7 @@ namespace Erp.UI.Proc.COAImportProc
         /// <returns></returns>
         protected override bool adapterGetNewParameters()
         {
-            bool retVal = true;
-            retVal = adapter.GetNewParameters();
+            bool retVal = adapter.GetNewParameters();
 
             this.ReportParmsView.Notify(new EpiNotifyArgs(this, this.ReportParmsView.Row, EpiTransaction.NotifyType.Initialize));
 
